@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class Detect_attack : MonoBehaviour {
+
+	bool GameOver;
+	int hurt;
+
+	// Use this for initialization
+	void Start () {
+
+	}
+
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	void Ontriggerenter2D(Collider2D other){
+		// Counts each contact, and GG runs from the fourth contact onward.
+		hurt++;
+		if (hurt > 3) {
+			GG ();
+		}
+	}
+	void GG(){
+		
+	}
+}
