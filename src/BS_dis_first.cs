@@ -17,9 +17,9 @@ public class BS_dis_first : MonoBehaviour {
 		}
 		foreach (Image b in no) {
 			b.enabled = false;
-			// Enables the image whose name equals the character at position sat of the saved best
-			// time, so images must be named 0 to 9.
-			if (save.bestsc.ToString().Substring(sat,1)==b.name) {
+			// Enables the image whose name equals the character at position sat of the best
+			// time's seconds, so images must be named 0 to 9.
+			if (sec.ToString().Substring(sat,1)==b.name) {
 				no[0].enabled=false;
 				b.enabled = true;
 			}

@@ -10,13 +10,13 @@ public class BS_dis_h : MonoBehaviour {
 	void Start () {
 		save_.GetComponent<save> ().Load ();
 		ll ();
-		// Below one minute the slot is forced to 0. Otherwise the first character of the saved
-		// value is matched.
+		// Below one minute the slot is forced to 0. Otherwise the first character of its minutes
+		// is matched.
 		if (min >= 1) {
 			sat = 0;
 			foreach (Image b in no) {
 				b.enabled = false;
-				if (save.bestsc.ToString().Substring(sat,1)==b.name) {
+				if (min.ToString().Substring(sat,1)==b.name) {
 					b.enabled=true;
 				}
 			}

@@ -10,13 +10,13 @@ public class BS_dis_ten : MonoBehaviour {
 	void Start () {
 		save_.GetComponent<save> ().Load ();
 		ll ();
-		// Under ten seconds the tens slot shows 0. Otherwise the first character of the saved
-		// value is matched.
+		// Under ten seconds the tens slot shows 0. Otherwise the first character of its seconds
+		// is matched.
 		if (sec >= 10) {
 			sat = 0;
 			foreach (Image b in no) {
 				b.enabled = false;
-				if (save.bestsc.ToString().Substring(sat,1)==b.name) {
+				if (sec.ToString().Substring(sat,1)==b.name) {
 					no[0].enabled=false;
 					b.enabled=true;
 				}

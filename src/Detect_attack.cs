@@ -15,7 +15,7 @@ public class Detect_attack : MonoBehaviour {
 		
 	}
 
-	void Ontriggerenter2D(Collider2D other){
+	void OnTriggerEnter2D(Collider2D other){
 		// Counts each contact, and GG runs from the fourth contact onward.
 		hurt++;
 		if (hurt > 3) {
@@ -23,6 +23,7 @@ public class Detect_attack : MonoBehaviour {
 		}
 	}
 	void GG(){
-		
+		// Ends the run as the last life does.
+		cal_scr_gg.scr = 0;
 	}
 }

@@ -8,13 +8,13 @@ public class SS_dis_h : MonoBehaviour {
 	int sat=2;
 	// Use this for initialization
 	void Start () {
-		// Under a minute of play the slot shows 0. Otherwise the first character of sec is
+		// Under a minute of play the slot shows 0. Otherwise the first character of min is
 		// matched.
 		if (sssssss.min >= 1) {
 			sat = 0;
 			foreach (Image b in no) {
 				b.enabled = false;
-				if (sssssss.sec.ToString ().Substring (sat,1) == b.name) {						
+				if (sssssss.min.ToString ().Substring (sat,1) == b.name) {						
 					b.enabled = true;
 				}
 			}

@@ -15,8 +15,8 @@ public class Time_dis_ten : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (ten) {
-			// From ten seconds the slot reads the first character of sec, e.g. 37 shows 3. Below
-			// ten it keeps the 0 set in Start.
+			// From ten seconds the slot reads the tens digit of sec, e.g. 37 shows 3 and 1:05 shows 0.
+			// Before that it keeps the 0 set in Start.
 			if (sssssss.sec >= 10) {
 				sat = 0; 
 				
@@ -30,7 +30,7 @@ public class Time_dis_ten : MonoBehaviour {
 		if (sat == 0) {
 			foreach (Image b in NON) {
 		
-				if (b.name == sssssss.sec.ToString().Substring(sat,1)) {
+				if (b.name == sssssss.sec.ToString("00").Substring(sat,1)) {
 		
 					b.enabled = true;
 		

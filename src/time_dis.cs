@@ -15,10 +15,14 @@ public class time_dis : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {		
 		// At ten seconds sat moves to the second character, so the slot shows the units digit,
-		// e.g. 47 shows 7.
+		// e.g. 47 shows 7, and back to the first when sec wraps to 0-9 past a minute.
 		if(ten&&sssssss.sec>=10){
 			sat++;
 			ten = false;
+		}
+		if(!ten&&sssssss.sec<10){
+			sat--;
+			ten = true;
 		}
 		if(min&&sssssss.sec>=60){
 			sat++;
