@@ -32,26 +32,24 @@ namespace UnityEngine {
 		}
 	}
 
+	// Keeps the alpha, the only part that the game changes.
 	public struct Color {
-		public float r, g, b, a;
+		public float a;
 		public Color(float r, float g, float b, float a) {
-			this.r = r;
-			this.g = g;
-			this.b = b;
 			this.a = a;
 		}
 	}
 
-	// Keeps the Euler angles it is made from.
+	// Keeps the angle about z, the only one that the game turns.
 	public struct Quaternion {
-		public float x, y, z;
+		public float z;
 		public static Quaternion Euler(float x, float y, float z) {
-			return new Quaternion { x = x, y = y, z = z };
+			return new Quaternion { z = z };
 		}
 	}
 
 	public struct Vector2 {
-		public float x, y;
+		public float x;
 	}
 
 	public struct Touch {
