@@ -76,7 +76,7 @@ public static class Host {
 		Collider ball = Add<Collider>("ball");
 		buttons["hit"] = () => bottom.gameObject.SendMessage("OnTriggerEnter", ball);
 		cal_scr_gg lives = Add<cal_scr_gg>("lives");
-		lives.fading = Cover("cover");
+		lives.fading = Faded<RawImage>("cover");
 		lives.save_ = Add<save>("save").gameObject;
 		lives.NO = Digits(lives, 6);
 		Show("lives", () => Shown(lives.NO));
@@ -96,11 +96,11 @@ public static class Host {
 	static void Result() {
 		Clear();
 		end result = Add<end>("end");
-		result.fading = Cover("cover");
-		result.b = Panel("b");
-		result.sc1 = Panel("sc1");
-		result.sc = Panel("sc");
-		result.again = Panel("again");
+		result.fading = Faded<RawImage>("cover");
+		result.b = Faded<Image>("b");
+		result.sc1 = Faded<Image>("sc1");
+		result.sc = Faded<Image>("sc");
+		result.again = Faded<Image>("again");
 		GameObject save_ = Add<save>("save").gameObject;
 		result.bs = new GameObject("bs");
 		BS_dis_h bh = Add<BS_dis_h>("best m", result.bs);
@@ -132,9 +132,6 @@ public static class Host {
 	static T Add<T>(string name, GameObject parent = null) where T : Component, new() {
 		GameObject gameObject = new GameObject(name);
 		gameObject.transform.parent = parent == null ? null : parent.transform;
-		if (typeof(Graphic).IsAssignableFrom(typeof(T))) {
-			gameObject.AddComponent<CanvasRenderer>();
-		}
 		return gameObject.AddComponent<T>();
 	}
 
@@ -144,22 +141,18 @@ public static class Host {
 
 	static Fading StartButton(string cover, string music) {
 		Fading fading = Add<Fading>("fading");
-		fading.fading = Cover(cover);
+		fading.fading = Faded<RawImage>(cover);
 		fading.m = Add<AudioSource>(music);
 		Show(music, () => F(fading.m.volume));
 		return fading;
 	}
 
-	static RawImage Cover(string name) {
-		RawImage cover = Add<RawImage>(name);
-		Show(name, () => F(cover.GetComponent<CanvasRenderer>().GetAlpha()));
-		return cover;
-	}
-
-	static Image Panel(string name) {
-		Image panel = Add<Image>(name);
-		Show(name, () => F(panel.GetComponent<CanvasRenderer>().GetAlpha()));
-		return panel;
+	// A cover or a panel that fades, with its alpha on the screen.
+	static T Faded<T>(string name) where T : Graphic, new() {
+		T graphic = Add<T>(name);
+		CanvasRenderer renderer = graphic.gameObject.AddComponent<CanvasRenderer>();
+		Show(name, () => F(renderer.GetAlpha()));
+		return graphic;
 	}
 
 	// A digit group: images named 0 to count - 1 under the script's object.
