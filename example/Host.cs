@@ -59,7 +59,7 @@ public static class Host {
 
 	static void Play() {
 		Clear();
-		Add<sssssss>("clock");
+		Add<timer>("clock");
 		Time_dis_h h = Add<Time_dis_h>("clock m");
 		Time_dis_ten ten = Add<Time_dis_ten>("clock s0");
 		time_dis first = Add<time_dis>("clock 0s");

@@ -10,11 +10,11 @@ public class SS_dis_h : MonoBehaviour {
 	void Start () {
 		// Under a minute of play the slot shows 0. Otherwise the first character of min is
 		// matched.
-		if (sssssss.min >= 1) {
+		if (timer.min >= 1) {
 			sat = 0;
 			foreach (Image b in no) {
 				b.enabled = false;
-				if (sssssss.min.ToString ().Substring (sat,1) == b.name) {						
+				if (timer.min.ToString ().Substring (sat,1) == b.name) {						
 					b.enabled = true;
 				}
 			}

@@ -16,14 +16,14 @@ public class Time_dis_h : MonoBehaviour {
 	void Update () {
 		// The h flag makes the switch happen once. Before a minute passes, sat stays 2 and the
 		// slot keeps its 0.
-		if (h && sssssss.min >= 1) {
+		if (h && timer.min >= 1) {
 			sat = 0;
 			h = false;
 		}
 		if (sat <= 0) {
 			foreach (Image b in NON) {
 			
-				if (b.name == sssssss.min.ToString().Substring(sat,1)) {
+				if (b.name == timer.min.ToString().Substring(sat,1)) {
 	
 					b.enabled = true;
 	

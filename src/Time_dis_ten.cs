@@ -17,12 +17,12 @@ public class Time_dis_ten : MonoBehaviour {
 		if (ten) {
 			// From ten seconds the slot reads the tens digit of sec, e.g. 37 shows 3 and 1:05 shows 0.
 			// Before that it keeps the 0 set in Start.
-			if (sssssss.sec >= 10) {
+			if (timer.sec >= 10) {
 				sat = 0; 
 				
 				
 			}
-			if(sssssss.sec>=60){
+			if(timer.sec>=60){
 				sat++;
 				ten = false;
 			}
@@ -30,7 +30,7 @@ public class Time_dis_ten : MonoBehaviour {
 		if (sat == 0) {
 			foreach (Image b in NON) {
 		
-				if (b.name == sssssss.sec.ToString("00").Substring(sat,1)) {
+				if (b.name == timer.sec.ToString("00").Substring(sat,1)) {
 		
 					b.enabled = true;
 		

@@ -16,20 +16,20 @@ public class time_dis : MonoBehaviour {
 	void Update () {		
 		// At ten seconds sat moves to the second character, so the slot shows the units digit,
 		// e.g. 47 shows 7, and back to the first when sec wraps to 0-9 past a minute.
-		if(ten&&sssssss.sec>=10){
+		if(ten&&timer.sec>=10){
 			sat++;
 			ten = false;
 		}
-		if(!ten&&sssssss.sec<10){
+		if(!ten&&timer.sec<10){
 			sat--;
 			ten = true;
 		}
-		if(min&&sssssss.sec>=60){
+		if(min&&timer.sec>=60){
 			sat++;
 			min = false;
 		}
 		foreach(Image b in NON){
-			if(b.name==sssssss.sec.ToString().Substring(sat,1)){
+			if(b.name==timer.sec.ToString().Substring(sat,1)){
 				b.enabled=true;
 			}else{
 				b.enabled=false;

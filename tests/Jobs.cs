@@ -55,10 +55,10 @@ public class Jobs : IDisposable {
 
 	[Fact]
 	public void StartRunResetsAndFadesThenLoadsPlay() {
-		sssssss.Msec = 9;
+		timer.Msec = 9;
 		cal_scr_gg.scr = 2;
 		Do("click start");
-		Assert.Equal(0, sssssss.Msec);
+		Assert.Equal(0, timer.Msec);
 		Assert.Equal(5, cal_scr_gg.scr);
 		string screen = Do("wait 0.5");
 		Assert.Contains("cover: 1.00\nmusic: 0.00", screen);
@@ -69,11 +69,11 @@ public class Jobs : IDisposable {
 	[Fact]
 	public void RunClockCountsFromPlayStart() {
 		Do("click start", "wait 0.5");
-		sssssss.Msec = 100;
+		timer.Msec = 100;
 		Do("wait 0.25", "wait 61.5");
-		Assert.InRange(sssssss.Msec, 61.5f, 61.6f);
-		Assert.Equal(1, sssssss.min);
-		Assert.Equal(1, sssssss.sec);
+		Assert.InRange(timer.Msec, 61.5f, 61.6f);
+		Assert.Equal(1, timer.min);
+		Assert.Equal(1, timer.sec);
 	}
 
 	[Fact]

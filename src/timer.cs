@@ -1,7 +1,7 @@
 using UnityEngine.UI;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-public class sssssss : MonoBehaviour {
+public class timer : MonoBehaviour {
 	
 	public static int sec;
 	public static int min;
