@@ -15,7 +15,7 @@ public class Fading : MonoBehaviour {
 	/// Resets the clock and lives to 5 before fading, so the next scene starts fresh.
 	/// </summary>
 	public void next(){
-		timer.Msec = 0;
+		timer.elapsed = 0;
 		cal_scr_gg.scr = 5;
 		fading.CrossFadeAlpha (1, 0.5f, false);
 		StartCoroutine (FadeOut (m, 0.5f));

@@ -11,7 +11,7 @@ public class cal_scr_gg : MonoBehaviour {
 	public static float now,last_playtime;
 	// Use this for initialization
 	void Start () {
-		timer.Msec = 0;
+		timer.elapsed = 0;
 		fading.GetComponent<CanvasRenderer> ().SetAlpha (0);
 		foreach (Image b in NO) {
 			b.enabled = false;
@@ -57,7 +57,7 @@ public class cal_scr_gg : MonoBehaviour {
 	}
 	public void next(){
 		save_.GetComponent<save> ().Load ();
-		now = timer.Msec;
+		now = timer.elapsed;
 		// Only a survival longer than the stored best is written, so Load has to run first to make
 		// bestsc current.
 		if (save.bestsc <now) {

@@ -55,10 +55,10 @@ public class Jobs : IDisposable {
 
 	[Fact]
 	public void StartRunResetsAndFadesThenLoadsPlay() {
-		timer.Msec = 9;
+		timer.elapsed = 9;
 		cal_scr_gg.scr = 2;
 		Do("click start");
-		Assert.Equal(0, timer.Msec);
+		Assert.Equal(0, timer.elapsed);
 		Assert.Equal(5, cal_scr_gg.scr);
 		string screen = Do("wait 0.5");
 		Assert.Contains("cover: 1.00\nmusic: 0.00", screen);
@@ -69,9 +69,9 @@ public class Jobs : IDisposable {
 	[Fact]
 	public void RunClockCountsFromPlayStart() {
 		Do("click start", "wait 0.5");
-		timer.Msec = 100;
+		timer.elapsed = 100;
 		Do("wait 0.25", "wait 61.5");
-		Assert.InRange(timer.Msec, 61.5f, 61.6f);
+		Assert.InRange(timer.elapsed, 61.5f, 61.6f);
 		Assert.Equal(1, timer.min);
 		Assert.Equal(1, timer.sec);
 	}
