@@ -9,7 +9,7 @@ public class BS_dis_first : MonoBehaviour {
 	public Image[] no=new Image[10];	
 	void Start () { 
 		save_.GetComponent<save> ().Load ();
-		ll ();
+		split_best ();
 		if (sec < 10) {
 			sat = 0;
 		} else if(sec>=10) {
@@ -25,7 +25,7 @@ public class BS_dis_first : MonoBehaviour {
 			}
 		}	
 	}
-	void ll(){
+	void split_best(){
 		sec=(int)(save.bestsc%60);
 		min=(int)(save.bestsc/60);
 	}

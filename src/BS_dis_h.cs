@@ -9,7 +9,7 @@ public class BS_dis_h : MonoBehaviour {
 	int sat=2;
 	void Start () {
 		save_.GetComponent<save> ().Load ();
-		ll ();
+		split_best ();
 		// Below one minute the slot is forced to 0. Otherwise the first character of its minutes
 		// is matched.
 		if (min >= 1) {
@@ -27,7 +27,7 @@ public class BS_dis_h : MonoBehaviour {
 			no [0].enabled = true;
 		}
 	}
-	void ll(){
+	void split_best(){
 		sec=(int)(save.bestsc%60);
 		min=(int)(save.bestsc/60);
 	}

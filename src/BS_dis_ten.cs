@@ -9,7 +9,7 @@ public class BS_dis_ten : MonoBehaviour {
 	int sat=2;
 	void Start () {
 		save_.GetComponent<save> ().Load ();
-		ll ();
+		split_best ();
 		// Under ten seconds the tens slot shows 0. Otherwise the first character of its seconds
 		// is matched.
 		if (sec >= 10) {
@@ -28,7 +28,7 @@ public class BS_dis_ten : MonoBehaviour {
 			no [0].enabled = true;
 		}
 	}
-	void ll(){
+	void split_best(){
 		sec=(int)(save.bestsc%60);
 		min=(int)(save.bestsc/60);
 	}  
