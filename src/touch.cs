@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class touch : MonoBehaviour {
     public GameObject L,R;
-    float LL,RR;
+    float TiltL,TiltR;
     float LimitL;
     float LimitR;
     public GameObject L_n, R_n;
@@ -20,12 +20,12 @@ public class touch : MonoBehaviour {
             // drains by 1 per frame.
             if (LimitL < 900)
             {
-                if (LL < 30)
+                if (TiltL < 30)
                 {
                     // Tilts 5 degrees per frame up to 30, so full tilt takes 6 frames.
-                    LL += 5;
+                    TiltL += 5;
                 }
-                L.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(LL, 0, 30));
+                L.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(TiltL, 0, 30));
                 LimitL += 5;
                 // Alpha is LimitL / 500, so the glow is fully opaque once LimitL reaches 500, e.g.
                 // 250 gives 0.5.
@@ -34,11 +34,11 @@ public class touch : MonoBehaviour {
             }
             else
             {
-                if (LL > 0)
+                if (TiltL > 0)
                 {
-                    LL -= 5;
+                    TiltL -= 5;
                 }
-                L.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(LL,0, 30));
+                L.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(TiltL,0, 30));
                 LimitL -= 1;
                 L_n.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, LimitL / 500);
             }
@@ -48,21 +48,21 @@ public class touch : MonoBehaviour {
         {
             if (LimitR < 900)
             {
-                if (RR > -30)
+                if (TiltR > -30)
                 {
-                    RR -= 5;
+                    TiltR -= 5;
                 }
-                R.transform.rotation = Quaternion.Euler(0, 0,Mathf.Clamp(RR, -30, 0));
+                R.transform.rotation = Quaternion.Euler(0, 0,Mathf.Clamp(TiltR, -30, 0));
                 LimitR += 5;
                 R_n.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, LimitR / 500);
             }
             else
             {
-                if (RR < 0)
+                if (TiltR < 0)
                 {
-                    RR += 5;
+                    TiltR += 5;
                 }
-                R.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(RR, -30, 0));
+                R.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(TiltR, -30, 0));
                 LimitR -= 1;
                 R_n.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, LimitR / 500);
             }
@@ -71,16 +71,16 @@ public class touch : MonoBehaviour {
         {
             // With no touch, both paddles return 5 degrees per frame and both limits drain by 1,
             // which restores hold time.
-            if (LL > 0)
+            if (TiltL > 0)
             {
-                LL -= 5;
+                TiltL -= 5;
             }
-            if (RR < 0)
+            if (TiltR < 0)
             {
-                RR += 5;
+                TiltR += 5;
             }
-            L.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(LL, 0, 30));
-            R.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(RR, -30, 0));
+            L.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(TiltL, 0, 30));
+            R.transform.rotation = Quaternion.Euler(0, 0, Mathf.Clamp(TiltR, -30, 0));
             LimitL -= 1;
             LimitR -= 1;
             L_n.GetComponent<SpriteRenderer>().color =
