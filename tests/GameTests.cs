@@ -8,12 +8,12 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The jobs of ../shared/JOBS.md, played from the start through its scenes and the stand-in's loop.
+/// The game, played from the start through its scenes and the stand-in's loop.
 /// </summary>
-public class Jobs : IDisposable {
+public class GameTests : IDisposable {
 	readonly StringWriter log = new StringWriter();
 
-	public Jobs() {
+	public GameTests() {
 		Console.SetOut(log);
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 		save.bestsc = 0;
